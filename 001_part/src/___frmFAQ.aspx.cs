@@ -7,7 +7,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using dsLanguageLibrary;
 using Member.Web.v4SP.PageParts.Info;
-using Member.Web.v4SP.PageParts.Generic.V4;
 using Generic.Web.v4SP.PageParts.Generic.V4;
 using Zeta.WebHost.v4SP;
 
@@ -21,7 +20,7 @@ public partial class frmFAQ : PageBase
         dsLanguage.Translate(this, Session["DuoSTATIONLangID"].ToString());
 
         // With infoid present the single entry is shown; otherwise the list is shown.
-        if (!(Request.QueryString["infoid"] == null || Request.QueryString["infoItem"] == ""))
+        if (!(Request.QueryString["infoid"] == null || Request.QueryString["infoid"] == ""))
         {
             this.FAQList1.Visible = false;
             this.InfoItem1.Visible = true;
