@@ -38,8 +38,8 @@ public class SiteTests
     {
         Get("Start.aspx");
         Assert.DoesNotContain("password", Get("info.aspx"));
-        Assert.Contains("<a href=\"info.aspx?infoid=2\">Contact</a>", Get("info.aspx?infoid="));
-        Assert.Contains("<h2>Contact</h2><p>Call the service desk.</p>", Get("info.aspx?infoid=2"));
-        Assert.Matches("^((?!Contact).)*faq.aspx\\?infoid=3", Get("faq.aspx").Replace("\n", ""));
+        Assert.Contains("<a href=\"info.aspx?infoid=1\">Contact</a>", Get("info.aspx?infoid="));
+        Assert.Contains("<h2>Contact</h2><p>Call the service desk.</p>", Get("info.aspx?infoid=1"));
+        Assert.Matches("^((?!Contact).)*faq.aspx\\?infoid=2", Get("faq.aspx").Replace("\n", ""));
     }
 }

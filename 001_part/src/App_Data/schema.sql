@@ -9,5 +9,4 @@ INSERT INTO Texts VALUES ('en', 'lblWelcome', 'Welcome'), ('de', 'lblWelcome', '
 ('en', 'btnBack', 'Back'), ('de', 'btnBack', 'Zurück');
 INSERT INTO Inventory VALUES (1, 'Laptop', 'Laptop 0815');
 INSERT INTO Applications VALUES (1, 'Office'), (1, 'Mail'), (1, 'Browser');
-INSERT INTO Info VALUES (1, 0, 'Opening hours', 'Monday to Friday, 8 to 17.'), (2, 0, 'Contact', 'Call the service desk.'),
-(3, 1, 'How do I reset my password?', 'Ask the service desk.');
+INSERT INTO Info VALUES (1, 0, 'Contact', 'Call the service desk.'), (2, 1, 'Lost password?', 'Ask the service desk.');
