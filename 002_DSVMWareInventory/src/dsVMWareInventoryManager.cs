@@ -57,7 +57,8 @@ namespace DSVMWareInventory
             string lFileName = Path.Combine(mParameters.Directory, server.Address + ".xml");
             lInventory.Save(lFileName);
             if (mParameters.WebService != "")
-                new WebClient().UploadString(mParameters.WebService, lInventory.ToString());
+                using (WebClient lWebClient = new WebClient())
+                    lWebClient.UploadString(mParameters.WebService, lInventory.ToString());
             return lInventory.Elements().Count() + " virtual machines written to " + lFileName;
         }
     }
