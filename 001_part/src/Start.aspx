@@ -1,4 +1,4 @@
-<%@ Page Language="C#" CodeFile="___Start.aspx.cs" Inherits="Start" %>
+<%@ Page Language="C#" CodeFile="Start.aspx.cs" Inherits="Start" %>
 <html><body><form runat="server">
 <h1><asp:Label ID="lblWelcome" runat="server" /></h1>
 <p><asp:HyperLink ID="lnkInfo" runat="server" NavigateUrl="info.aspx" />

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" CodeFile="___frmFAQ.aspx.cs" Inherits="frmFAQ" %>
+<%@ Page Language="C#" CodeFile="frmFAQ.aspx.cs" Inherits="frmFAQ" %>
 <%@ Register TagPrefix="info" Namespace="Member.Web.v4SP.PageParts.Info" %>
 <html><body><form runat="server">
 <info:FAQList ID="FAQList1" runat="server" />

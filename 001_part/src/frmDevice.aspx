@@ -1,4 +1,4 @@
-<%@ Page Language="C#" CodeFile="___frmDevice.aspx.cs" Inherits="frmDevice" %>
+<%@ Page Language="C#" CodeFile="frmDevice.aspx.cs" Inherits="frmDevice" %>
 <%@ Register TagPrefix="gen" Namespace="Generic.Web.v4SP.PageParts.Generic.V4" %>
 <html><body><form runat="server">
 <gen:GenericPagePart ID="GenericPagePart1" runat="server" />

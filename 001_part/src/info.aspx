@@ -1,4 +1,4 @@
-<%@ Page Language="C#" CodeFile="___frmInfo.aspx.cs" Inherits="frmInfo" %>
+<%@ Page Language="C#" CodeFile="frmInfo.aspx.cs" Inherits="frmInfo" %>
 <%@ Register TagPrefix="info" Namespace="Member.Web.v4SP.PageParts.Info" %>
 <html><body><form runat="server">
 <info:InfoList ID="InfoList1" runat="server" />
