@@ -52,8 +52,7 @@ namespace DSVMWareInventory
             int SecOffset = 60;
             int MSecOffset = 1000;
 
-            int DayHourCount = HourOffset;
-            int DayMinCount = DayHourCount * MinOffset;
+            int DayMinCount = HourOffset * MinOffset;
             int DaySecCount = DayMinCount * SecOffset;
             double DayMSecCount = DaySecCount * MSecOffset;
 
@@ -62,12 +61,10 @@ namespace DSVMWareInventory
             {
                 // Returns the fraction of a day. For example, 12:00:00.000 gives 43200000 /
                 // 86400000 = 0.5.
-                double Result = (Hour * (MinOffset * SecOffset * MSecOffset) +
+                return (Hour * (MinOffset * SecOffset * MSecOffset) +
                   Min * (SecOffset * MSecOffset) +
                   Sec * MSecOffset + MSec) /
                   DayMSecCount;
-
-                return Result;
             }
             else
                 throw new Exception("Invalid argument to time encode");
